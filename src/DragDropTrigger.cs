@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
-using Vectrosity;
 using System.Runtime;
 
 public class DragDropTrigger : MonoBehaviour

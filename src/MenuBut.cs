@@ -196,7 +196,7 @@ public class MenuBut : MonoBehaviour
 				break;
 			}
 			// Reported on every Escape press, including scenes with no back target.
-			FenriVo.EventManager.ButtonClick("Hardware Back");
+			AMAnalytics.EventManager.ButtonClick("Hardware Back");
 		}
 	}
 	
@@ -208,7 +208,7 @@ public class MenuBut : MonoBehaviour
 		{
 		case "BackButPosCPU":
 			backStartExit.instance.loadScene("time_mode");
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 		case "MusicBut":	
 			// Toggling flips the stored flag (0 on, 1 off) and the sprite together; outside the
@@ -232,7 +232,7 @@ public class MenuBut : MonoBehaviour
 				}					
 			}					
 			PlayerPrefs.Save();
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 	
 		case "SoundBut":
@@ -255,22 +255,22 @@ public class MenuBut : MonoBehaviour
 				}
 			}
 			PlayerPrefs.Save();
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 			
 		case "OptionsButMenu":
 			backStartExit.instance.loadScene("stats");
-			FenriVo.EventManager.ButtonClick(name); 
+			AMAnalytics.EventManager.ButtonClick(name); 
 			break;
 			
 		case "InfoButMenu":
 			backStartExit.instance.loadScene("info");
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 			
 		case "PlayButMenu":
 			backStartExit.instance.loadScene("player_mode");
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 			
 		case "CPUBut":
@@ -278,34 +278,34 @@ public class MenuBut : MonoBehaviour
 			// scene.
 			PlayerPrefs.SetString("mode", "cpu");
 			backStartExit.instance.loadScene("time_mode");
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 		
 		case "2PlayersBut":
 			PlayerPrefs.SetString("mode", "player");
 			backStartExit.instance.loadScene("time_mode");
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 				
 			
 		case "BackButMode":
 			backStartExit.instance.loadScene("menu");
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 			
 		case "WinLoseBut":
 			backStartExit.instance.loadScene("menu");
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 		
 		case "BackButInfo":
 			backStartExit.instance.loadScene("menu");
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 		
 		case "BackButTimeMode":
 			backStartExit.instance.loadScene("player_mode");
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 			
 		case "AncientBut":
@@ -320,7 +320,7 @@ public class MenuBut : MonoBehaviour
 				backStartExit.instance.loadScene("ship_positions_player1_antique");
 			}
 			
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 			
 		case "MedievalBut":			
@@ -334,7 +334,7 @@ public class MenuBut : MonoBehaviour
 			{
 				backStartExit.instance.loadScene("ship_positions_player1_medieval");
 			}			
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 			
 		case "ModernBut":			
@@ -346,7 +346,7 @@ public class MenuBut : MonoBehaviour
 			{
 				backStartExit.instance.loadScene("ship_positions_player1_modern");
 			}
-			FenriVo.EventManager.ButtonClick(name);
+			AMAnalytics.EventManager.ButtonClick(name);
 			break;
 		}
 		// Plays the click for every press, including names that match no case.

@@ -22,7 +22,7 @@ public class PlayButClick : MonoBehaviour {
 	{	
 		// The click is reported before any grid work, so it is sent even when no branch below
 		// matches.
-		FenriVo.EventManager.ButtonClick (this.name);
+		AMAnalytics.EventManager.ButtonClick (this.name);
 
 		if(Application.loadedLevelName == "ship_positions_cpu_antique" || Application.loadedLevelName == "ship_positions_cpu_medieval" || Application.loadedLevelName == "ship_positions_cpu_modern")
 		{

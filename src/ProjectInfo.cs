@@ -19,3 +19,13 @@ public static class MProjectInfo
 	public static string                	orientation;
 	public static bool                  	_loaded;
 }
+
+/// <summary>
+/// Static fields are shared across scenes and stay null until assigned.
+/// </summary>
+public static class MBuildParams
+{
+	public static string                	payment;
+	public static string                	innerID;
+	public static string[]              	language;
+}
