@@ -22,6 +22,7 @@ namespace Host
 			Add("player_mode", PlayerMode);
 			Add("time_mode", TimeMode);
 			Add("winlose", WinLose);
+			RegisterSetup();
 		}
 
 		static void Add(string name, Action build)

@@ -23,8 +23,9 @@ namespace Tests
 		{
 			Scene.Load("time_mode");
 			PlayerPrefs.SetString("mode", "player");
-			Assert.Contains("ship_positions_player1_medieval", Scene.Run("click MedievalBut;wait 1"));
+			Scene.Run("click MedievalBut");
 			Assert.Equal("menuClick", Scene.Get<AudioSource>("SoundPlay").lastOneShot.name);
+			Assert.Contains("scene ship_positions_player1_medieval", Scene.Run("wait 1"));
 		}
 
 		[Fact]

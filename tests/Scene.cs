@@ -5,7 +5,8 @@ using UnityEngine;
 
 namespace Tests
 {
-	/// <summary>Loads one of the host's scenes in this process, as the host does, and runs commands on it.</summary>
+	/// <summary>Loads one of the host's scenes in this process, as the host does, and runs commands on it.
+	/// The menu comes first, as in the game, for the music player it leaves behind.</summary>
 	public static class Scene
 	{
 		public static void Load(string name, string prefs = null)
@@ -14,7 +15,10 @@ namespace Tests
 			Engine.Reset();
 			Scenes.Register();
 			Run("");
-			Engine.LoadNow(name);
+			var was = Console.Out;
+			Console.SetOut(System.IO.TextWriter.Null);
+			try { Engine.LoadNow("menu"); if (name != "menu") Engine.LoadNow(name); }
+			finally { Console.SetOut(was); }
 			Engine.Frame();
 		}
 

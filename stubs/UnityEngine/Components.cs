@@ -83,13 +83,13 @@ namespace UnityEngine
 					if (Overlap(corners[all[i]], corners[all[j]])) now.Add((all[i], all[j]));
 			foreach (var (a, b) in now)
 			{
-				Engine.Call(a, "OnTriggerStay2D", b);
-				Engine.Call(b, "OnTriggerStay2D", a);
+				a.SendMessage("OnTriggerStay2D", b);
+				b.SendMessage("OnTriggerStay2D", a);
 			}
 			foreach (var (a, b) in touching.Where(p => !now.Contains(p)).ToList())
 			{
-				Engine.Call(a, "OnTriggerExit2D", b);
-				Engine.Call(b, "OnTriggerExit2D", a);
+				a.SendMessage("OnTriggerExit2D", b);
+				b.SendMessage("OnTriggerExit2D", a);
 			}
 			touching = now;
 		}
