@@ -23,6 +23,7 @@ namespace Host
 			Add("time_mode", TimeMode);
 			Add("winlose", WinLose);
 			RegisterSetup();
+			RegisterBattle();
 		}
 
 		static void Add(string name, Action build)

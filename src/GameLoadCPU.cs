@@ -620,10 +620,10 @@ public class GameLoadCPU : MonoBehaviour
 			if (enemyKey == 1) //Компьютер попал
 			{
 				// Advances to the next step along the current ray. If this hit sank the ship,
-				// player2Shoot has already cleared hit, so the counter is reset to 0 and the next
-				// shot is random again.
+				// player2Shoot has already cleared hit, so the counter and the axis are reset and
+				// the next shot is random again, its hunt starting on the first axis.
 				shotCnt++;
-				if (hit == false) { shotCnt = 0; } //Если случайно попали сквозь выжившие корабли, то обнуляем счётчик
+				if (hit == false) { shotCnt = 0; direction = 1; } //Если случайно попали сквозь выжившие корабли, то обнуляем счётчик
 				StartCoroutine(camera3DAnimation("leftright", i, j));
 			}
 			else if (enemyKey == 0) //Компьютер промахнулся
@@ -726,7 +726,7 @@ public class GameLoadCPU : MonoBehaviour
 			if (enemyKey == 1) //Компьютер попал
 			{
 				shotCnt++;
-				if (hit == false) { shotCnt = 0; } //Если случайно попали сквозь выжившие корабли, то обнуляем счётчик
+				if (hit == false) { shotCnt = 0; direction = 1; } //Если случайно попали сквозь выжившие корабли, то обнуляем счётчик
 				StartCoroutine(camera3DAnimation("leftright", i, j));
 			}
 			else if (enemyKey == 0) //Компьютер промахнулся

@@ -30,6 +30,14 @@ namespace Tests
 			}
 		}
 
+		/// <summary>Each ship's code stands on the board in the cells the ship covers.</summary>
+		static void AssertBoardMatchesShips(int[,] board)
+		{
+			foreach (var ship in Ships)
+				foreach (var (col, row) in Cells(ship))
+					Assert.Equal(ship == "41" ? 4 : int.Parse(ship), board[col, row]);
+		}
+
 		static void AssertNoShipsTouch(int[,] board)
 		{
 			for (int i = 1; i < 13; i++)
@@ -127,12 +135,8 @@ namespace Tests
 			{
 				Scene.Run("click RandomBut;wait 0.05");
 				AssertNoShipsTouch(RandomClick.b);
-				foreach (var ship in Ships)
-				{
-					Assert.Equal(At("ship" + ship), At("ship" + ship + "Dragger"));
-					foreach (var (col, row) in Cells(ship))
-						Assert.Equal(ship == "41" ? 4 : int.Parse(ship), RandomClick.b[col, row]);
-				}
+				AssertBoardMatchesShips(RandomClick.b);
+				foreach (var ship in Ships) Assert.Equal(At("ship" + ship), At("ship" + ship + "Dragger"));
 			}
 		}
 
@@ -151,18 +155,14 @@ namespace Tests
 				Scene.Run("click RandomBut;wait 0.05");
 			Array.Clear(RandomClick.b);
 			Scene.Run("click PlayBut");
-			foreach (var ship in Ships)
-				foreach (var (col, row) in Cells(ship))
-					Assert.Equal(ship == "41" ? 4 : int.Parse(ship), RandomClick.b[col, row]);
+			AssertBoardMatchesShips(RandomClick.b);
 			AssertNoShipsTouch(RandomClick.b);
 			Assert.Contains("scene ship_positions_player2_antique", Scene.Run("wait 1"));
 
 			Scene.Run("click RandomBut;wait 0.05");
 			Array.Clear(CPUShipPos.b);
 			Scene.Run("click PlayBut");
-			foreach (var ship in Ships)
-				foreach (var (col, row) in Cells(ship))
-					Assert.Equal(ship == "41" ? 4 : int.Parse(ship), CPUShipPos.b[col, row]);
+			AssertBoardMatchesShips(CPUShipPos.b);
 			Assert.Contains("game_scene_antique_2players", Scene.Run("wait 1"));
 		}
 	
