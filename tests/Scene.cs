@@ -17,7 +17,7 @@ namespace Tests
 			Run("");
 			var was = Console.Out;
 			Console.SetOut(System.IO.TextWriter.Null);
-			try { Engine.LoadNow("menu"); if (name != "menu") Engine.LoadNow(name); }
+			try { if (name != "start") Engine.LoadNow("menu"); if (name != "menu") Engine.LoadNow(name); }
 			finally { Console.SetOut(was); }
 			Engine.Frame();
 		}

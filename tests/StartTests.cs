@@ -49,6 +49,13 @@ namespace Tests
 			finally { CultureInfo.CurrentUICulture = culture; }
 		}
 
+		[Fact]
+		public void TheStartCameraShowsTheWholeBackgroundHeight()
+		{
+			Scene.Load("start");
+			Assert.Equal(3.6f, Scene.Get<Camera>("Camera").orthographicSize, 3);
+		}
+
 		static Words2 Add(bool multi)
 		{
 			var g = new GameObject("Words2");
