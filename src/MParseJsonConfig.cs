@@ -39,10 +39,10 @@ public class MParseJsonConfig : MonoBehaviour
 	public static void ParseConfigFile(TypeJson type, Action<bool> hasError)
 	{
 		var asset = Resources.Load(type.ToString(), typeof(TextAsset)) as TextAsset;
+		if (asset == null) { hasError(true); return; }
 		bool error = false;
 		try
 		{
-			if (asset == null) throw new ArgumentException(type + " not found");
 			var root = JsonDocument.Parse(asset.text).RootElement;
 			if (type == TypeJson.ProjectInfo)
 			{
@@ -69,7 +69,7 @@ public class MParseJsonConfig : MonoBehaviour
 				MBuildParams.language = languages;
 			}
 		}
-		catch (Exception e) when (e is JsonException || e is InvalidOperationException || e is ArgumentException || e is System.Collections.Generic.KeyNotFoundException)
+		catch (Exception e) when (e is JsonException || e is InvalidOperationException || e is System.Collections.Generic.KeyNotFoundException)
 		{
 			error = true;
 		}
