@@ -20,16 +20,7 @@ namespace Tests
 		static float Blocker => GameObject.Find("DefBlocker").transform.localPosition.y;
 
 		/// <summary>Runs the game until input is open again (the blocker back in place).</summary>
-		static string UntilOpen(float most = 300)
-		{
-			var output = "";
-			for (float t = 0; t < most && Application.loadedLevelName.StartsWith("game_scene"); t += 0.5f)
-			{
-				output += Scene.Run("wait 0.5");
-				if (!Application.loadedLevelName.StartsWith("game_scene") || Blocker == 630) return output;
-			}
-			return output;
-		}
+		static void UntilOpen() => Sees(() => !Application.loadedLevelName.StartsWith("game_scene") || Blocker == 630, 300);
 
 		static IEnumerable<(int x, int y)> Cells(int[,] board, Func<int, bool> which)
 		{
