@@ -121,8 +121,9 @@ namespace Tests
 			Scene.Load("ship_positions_cpu_modern");
 			Scene.Run("click RandomBut;wait 0.3");
 			Assert.Equal(Vector3.one, GameObject.Find("PlayBut").transform.localScale);
+			// A free cell beside another ship than the one dragged there.
 			var free = Enumerable.Range(1, 12).SelectMany(c => Enumerable.Range(1, 8).Select(r => (c, r)))
-				.First(cell => RandomClick.b[cell.c, cell.r] == 0 && RandomClick.b[cell.c - 1, cell.r] != 0);
+				.First(cell => RandomClick.b[cell.c, cell.r] == 0 && RandomClick.b[cell.c - 1, cell.r] is not (0 or 11));
 			Drag("11", 640 - 390 + 60 * free.c, 360 + 270 - 60 * free.r);
 			Assert.Equal(new Vector3(0, 0, 1), GameObject.Find("PlayBut").transform.localScale);
 		}
