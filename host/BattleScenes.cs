@@ -46,10 +46,12 @@ namespace Host
 			music.AddComponent<AudioSource>();
 			music.AddComponent<MusicPlay>();
 			Obj("GameLoadCPU").AddComponent<GameLoadCPU>();
-			foreach (var name in twoPlayers ? new[] { "PauseBut", "MenuBut", "SoundBut", "MusicBut", "Player1But", "Player2But" } : new[] { "PauseBut", "MenuBut", "SoundBut", "MusicBut" })
-				Button<GameButClick>(name);
-			Sprite("MenuPanel", 400, 300, null, 0, 800);
-			Sprite("DefBlocker", 1280, 720, null, 30, 630);
+			// DefBlocker is drawn above the 2D cells and below the pause button and the pause menu's buttons.
+			Sprite("DefBlocker", 1280, 720, null, 30, 630).depth = 1;
+			var menuPanel = Sprite("MenuPanel", 400, 300, null, 0, 800).transform;
+			foreach (var name in new[] { "PauseBut", "MenuBut", "SoundBut", "MusicBut" })
+				Button<GameButClick>(name, name == "PauseBut" ? null : menuPanel).GetComponent<UIWidget>().depth = 2;
+			if (twoPlayers) { Button<GameButClick>("Player1But"); Button<GameButClick>("Player2But"); }
 			foreach (var name in new[] { "BattleshipWarLabel", "MapStyleLabel", "EnemyLabel", "PlayerLabel", "YourMoveLabel", "MusicLabel", "SoundLabel", "MenuLabel", "PauseLabel" })
 				Label(name);
 			Label("PlayerShipsCountLabel", "10");

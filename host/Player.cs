@@ -56,7 +56,22 @@ namespace Host
 		{
 			var target = args.Length == 1 ? GameObject.Find(args[0]) : null;
 			if (target == null) Console.WriteLine("error: no active object " + string.Join(" ", args));
+			else if (!Tappable(target)) Console.WriteLine("error: no tap lands on " + args[0]);
 			else target.SendMessage(message, value);
+		}
+
+		/// <summary>Whether NGUI would give the object a tap: it is shown (no zero scale up its
+		/// parents), on the screen, and not under DefBlocker unless drawn above it.</summary>
+		static bool Tappable(GameObject target)
+		{
+			for (var t = target.transform; t != null; t = t.parent)
+				if (t.localScale.x == 0 || t.localScale.y == 0) return false;
+			var at = target.transform.position;
+			if (Math.Abs(at.x) > Screen.width / 2f || Math.Abs(at.y) > Screen.height / 2f) return false;
+			var blocker = GameObject.Find("DefBlocker")?.GetComponent<UIWidget>();
+			if (blocker == null || target.GetComponent<UIWidget>()?.depth > blocker.depth) return true;
+			var over = blocker.transform.position;
+			return Math.Abs(at.x - over.x) >= blocker.width / 2f || Math.Abs(at.y - over.y) >= blocker.height / 2f;
 		}
 
 		static void Show(string[] names)

@@ -12,15 +12,17 @@ namespace Tests
 		static void StartBattle(string era, string mode = "cpu", string prefs = null)
 		{
 			Scene.Load("ship_positions_" + (mode == "cpu" ? "cpu" : "player1") + "_" + era, prefs);
-			Scene.Run("click RandomBut;wait 0.1;click PlayBut;wait 1");
-			if (mode != "cpu") Scene.Run("click RandomBut;wait 0.1;click PlayBut;wait 1");
+			Scene.Run("click RandomBut;wait 0.3;click PlayBut;wait 1");
+			if (mode != "cpu") Scene.Run("click RandomBut;wait 0.3;click PlayBut;wait 1");
 			Assert.Equal("game_scene_" + era + "_" + mode, Application.loadedLevelName);
 		}
 
 		static float Blocker => GameObject.Find("DefBlocker").transform.localPosition.y;
 
-		/// <summary>Runs the game until input is open again (the blocker back in place).</summary>
-		static void UntilOpen() => Sees(() => !Application.loadedLevelName.StartsWith("game_scene") || Blocker == 630, 300);
+		/// <summary>Runs the game until input is open again, as a player sees it: the blocker back in
+		/// place and the 2D grid back on screen.</summary>
+		static void UntilOpen() => Sees(() => !Application.loadedLevelName.StartsWith("game_scene")
+			|| Blocker == 630 && GameObject.Find("Camera2D").transform.localPosition.x == -88, 300);
 
 		static IEnumerable<(int x, int y)> Cells(int[,] board, Func<int, bool> which)
 		{
@@ -78,6 +80,18 @@ namespace Tests
 			Scene.Run($"click {my * 100 + mx}");
 			Assert.Equal(630, Blocker);
 			Assert.Equal("medieval_dot", Sprite(my * 100 + mx));
+		}
+
+		[Fact]
+		public void ACellTappedWhileAShotPlaysFiresNothing()
+		{
+			StartBattle("antique");
+			Scene.Run("wait 5");
+			var cells = Cells(CPUShipPos.b, v => v == 0).Take(2).ToList();
+			Scene.Run($"click {cells[0].y * 100 + cells[0].x}");
+			Assert.Contains("error: no tap lands on", Scene.Run($"click {cells[1].y * 100 + cells[1].x}"));
+			Assert.Equal("", Sprite(cells[1].y * 100 + cells[1].x));
+			Assert.Equal(0, CPUShipPos.b[cells[1].x, cells[1].y]);
 		}
 
 		[Fact]
@@ -192,10 +206,6 @@ namespace Tests
 			var camera = GameObject.Find("Camera2D").transform.localPosition;
 			Scene.Run("wait 1");
 			Assert.Equal(camera, GameObject.Find("Camera2D").transform.localPosition);
-			Scene.Run("key escape;wait 0.5");
-			Assert.Equal(1, Time.timeScale);
-			Assert.Equal("modern_b_pause", Scene.Get<UISprite>("PauseBut").spriteName);
-			Assert.Equal(800, GameObject.Find("MenuPanel").transform.localPosition.y);
 
 			Scene.Run("click MusicBut;click SoundBut");
 			Assert.True(Scene.Get<AudioSource>("MusicPlay").isPlaying);
@@ -204,6 +214,13 @@ namespace Tests
 			Scene.Run("click SoundBut");
 			Assert.Equal("bell", Scene.Get<AudioSource>("SoundPlay").lastOneShot.name);
 			Assert.Equal(0, PlayerPrefs.GetInt("music"));
+
+			Scene.Run("key escape;wait 0.5");
+			Assert.Equal(1, Time.timeScale);
+			Assert.Equal("modern_b_pause", Scene.Get<UISprite>("PauseBut").spriteName);
+			Assert.Equal(800, GameObject.Find("MenuPanel").transform.localPosition.y);
+			Assert.Contains("error: no tap lands on MenuBut", Scene.Run("click MenuBut;wait 1"));
+			Assert.Equal("game_scene_modern_cpu", Application.loadedLevelName);
 
 			Scene.Run("click PauseBut;wait 0.5;click MenuBut;wait 1");
 			Assert.Equal("menu", Application.loadedLevelName);

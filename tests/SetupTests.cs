@@ -126,6 +126,8 @@ namespace Tests
 				.First(cell => RandomClick.b[cell.c, cell.r] == 0 && RandomClick.b[cell.c - 1, cell.r] is not (0 or 11));
 			Drag("11", 640 - 390 + 60 * free.c, 360 + 270 - 60 * free.r);
 			Assert.Equal(new Vector3(0, 0, 1), GameObject.Find("PlayBut").transform.localScale);
+			Assert.Contains("error: no tap lands on PlayBut", Scene.Run("click PlayBut;wait 1"));
+			Assert.Equal("ship_positions_cpu_modern", Application.loadedLevelName);
 		}
 
 		[Fact]
@@ -155,12 +157,12 @@ namespace Tests
 			for (int tries = 0; tries < 50 && GameObject.Find("ship41").transform.localEulerAngles.z == 0; tries++)
 				Scene.Run("click RandomBut;wait 0.05");
 			Array.Clear(RandomClick.b);
-			Scene.Run("click PlayBut");
+			Scene.Run("wait 0.3;click PlayBut");
 			AssertBoardMatchesShips(RandomClick.b);
 			AssertNoShipsTouch(RandomClick.b);
 			Assert.Contains("scene ship_positions_player2_antique", Scene.Run("wait 1"));
 
-			Scene.Run("click RandomBut;wait 0.05");
+			Scene.Run("click RandomBut;wait 0.3");
 			Array.Clear(CPUShipPos.b);
 			Scene.Run("click PlayBut");
 			AssertBoardMatchesShips(CPUShipPos.b);
