@@ -312,6 +312,8 @@ public class GameButClick : MonoBehaviour {
             // wait below, so this tween and the wait both finish first.
             LeanTween.moveLocalY(menuPanel.gameObject, 50, delay1).setEase(LeanTweenType.easeOutSine);
             yield return new WaitForSeconds(delay1);
+            // A resume during that wait has already restored time, and the game must stay running.
+            if (!paused) yield break;
             // If this were set before the wait, the WaitForSeconds above would never finish. The
             // effect audio is also paused and muted so no sound leaks out while frozen.
             Time.timeScale = 0;

@@ -222,6 +222,10 @@ namespace Tests
 			Assert.Contains("error: no tap lands on MenuBut", Scene.Run("click MenuBut;wait 1"));
 			Assert.Equal("game_scene_modern_cpu", Application.loadedLevelName);
 
+			Scene.Run("click PauseBut;wait 0.05;click PauseBut;wait 0.5");
+			Assert.Equal(1, Time.timeScale);
+			Assert.Equal(800, GameObject.Find("MenuPanel").transform.localPosition.y);
+
 			Scene.Run("click PauseBut;wait 0.5;click MenuBut;wait 1");
 			Assert.Equal("menu", Application.loadedLevelName);
 			Assert.Equal(1, Time.timeScale);
