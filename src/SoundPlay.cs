@@ -73,8 +73,11 @@ public class SoundPlay : MonoBehaviour {
 	
 	public void playBell()
 	{
-		audio.volume=0.6f*loudQ;
-		audio.PlayOneShot(bell);
+		if(sound)
+		{
+			audio.volume=0.6f*loudQ;
+			audio.PlayOneShot(bell);
+		}
 	}
 	
 	
