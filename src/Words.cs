@@ -51,9 +51,9 @@ public class Words : MonoBehaviour {
 	public static string arrange_ships_player1 = "Player 1 locate your ships on board";
 	public static string arrange_ships_player2 = "Player 2 locate your ships on board";
 	public static string loading = "Loading...";
-	public static string enter_players_names = "Введите имена игроков";
-	public static string player1 = "Игрок 1:";
-	public static string player2 = "Игрок 2:";
+	public static string enter_players_names = "Enter players' names";
+	public static string player1 = "Player 1:";
+	public static string player2 = "Player 2:";
 	
 
 
@@ -66,8 +66,7 @@ public class Words : MonoBehaviour {
 	/// Localization is written before the switch, so it always holds the requested code, even one
 	/// with no case here. In that case every text field keeps whatever it held before. Each case
 	/// reassigns fields one by one. A field that a case does not assign keeps the text from the
-	/// previous call or from its initializer. The "CN" case assigns neither enter_players_names,
-	/// player1 nor player2.
+	/// previous call or from its initializer.
 	/// </summary>
 	public static void SetLocalization (string nLocalization){
 	
@@ -118,12 +117,10 @@ public class Words : MonoBehaviour {
 			arrange_ships_player1 = "Player 1 locate your ships on board";
 			arrange_ships_player2 = "Player 2 locate your ships on board";
 			loading = "Loading...";
-			enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+			enter_players_names = "Enter players' names";
+			player1 = "Player 1:";
+			player2 = "Player 2:";
 			break;
-		// This is the only case that does not assign enter_players_names, player1 and player2.
-		// Those three keep whatever the previous localization set.
 		case "CN":
 			about = "“海战游戏的规则”：";
 			info = "玩家换射。为了做一出，点击某个敌手的盘格。如果你命中了目标，你会再做一出。第一个销毁敌手所有船的玩家获得胜利。";
@@ -165,6 +162,9 @@ public class Words : MonoBehaviour {
 			arrange_ships_player1 = "玩家1，请安排你的船！";
 			arrange_ships_player2 = "玩家2，请安排你的船！";
 			loading = "加载中...";
+			enter_players_names = "请输入玩家的名字";
+			player1 = "玩家1：";
+			player2 = "玩家2：";
 			break;
 		case "DE":
 			about = "Wie Seegefecht zu spielen:";
@@ -205,9 +205,9 @@ public class Words : MonoBehaviour {
 			arrange_ships_player1 = "Spieler 1,  placieren Sie, bitte, Ihre Schiffe auf dem Spielfeld!";
 			arrange_ships_player2 = "Spieler 2,  placieren Sie, bitte, Ihre Schiffe auf dem Spielfeld!";
 			loading = "Loading...";
-			enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+			enter_players_names = "Geben Sie die Namen der Spieler ein";
+			player1 = "Spieler 1:";
+			player2 = "Spieler 2:";
 			break;
 		case "FR":
 			about = "Règles de la 'Bataille Navale': ";
@@ -248,9 +248,9 @@ public class Words : MonoBehaviour {
 			arrange_ships_player1 = "Joueur 1, mettez vos bateaux sur la grille";
 			arrange_ships_player2 = "Joueur 2, mettez vos bateaux sur la grille";
 			loading = "Chargement...";
-			enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+			enter_players_names = "Entrez les noms des joueurs";
+			player1 = "Joueur 1:";
+			player2 = "Joueur 2:";
 			break;
 		case "IT":
 			about = "Le regole del gioco “Battaglia Navale”: ";
@@ -291,9 +291,9 @@ public class Words : MonoBehaviour {
 			arrange_ships_player1 = "Giocatore 1 metti le tue nave sul tavolo";
 			arrange_ships_player2 = "Giocatore 2 metti le tue nave sul tavolo";
 			loading = "Scaricando...";
-			enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+			enter_players_names = "Inserisci i nomi dei giocatori";
+			player1 = "Giocatore 1:";
+			player2 = "Giocatore 2:";
 			break;
 		case "PT":
 			about = "Regras do jogo “Guerra Entre Submarinos”:";
@@ -334,9 +334,9 @@ public class Words : MonoBehaviour {
 			arrange_ships_player1 = "Jogador 1, coloca os navios em cima da mesa";
 			arrange_ships_player2 = "Jogador 2, coloca os navios em cima da mesa";
 			loading = "Carregando...";
-			enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+			enter_players_names = "Introduza os nomes dos jogadores";
+			player1 = "Jogador 1:";
+			player2 = "Jogador 2:";
 			break;
 		case "ES":
 		about = "Reglas del juego 'Guerra De Acorazados':";
@@ -377,9 +377,9 @@ public class Words : MonoBehaviour {
 		arrange_ships_player1 = "Jugador 1, coloca tus buques en la tabla";
 		arrange_ships_player2 = "Jugador 2, coloca tus buques en la tabla";
 		loading = "Cargando...";
-		enter_players_names = "Введите имена игроков";
-		player1 = "Игрок 1:";
-		player2 = "Игрок 2:";
+		enter_players_names = "Introduce los nombres de los jugadores";
+		player1 = "Jugador 1:";
+		player2 = "Jugador 2:";
 		break;
 		case "KR":
 			about = "전함 게임의 규칙입니다.";
@@ -420,9 +420,9 @@ public class Words : MonoBehaviour {
 			arrange_ships_player1 = "플레이어 1 보드에 선박을 배치하세요";
 			arrange_ships_player2 = "플레이어 2 보드에 선박을 배치하세요";
 			loading = "로드 중입니다...";
-			enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+			enter_players_names = "플레이어 이름을 입력하세요";
+			player1 = "플레이어 1:";
+			player2 = "플레이어 2:";
 			break;
 		case "JP":
 			about = "戦艦戦争の遊び方：";
@@ -463,9 +463,9 @@ public class Words : MonoBehaviour {
 			arrange_ships_player1 = "プレーヤー 1さん、盤に船を配列してください";
 			arrange_ships_player2 = "プレーヤー 2さん、盤に船を配列してください";
 			loading = "ローディング…";
-			enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+			enter_players_names = "プレーヤーの名前を入力してください";
+			player1 = "プレーヤー 1:";
+			player2 = "プレーヤー 2:";
 			break;
 		case "RU":
 			about = "Об игре 'Морской бой'";
@@ -549,9 +549,9 @@ public class Words : MonoBehaviour {
 			arrange_ships_player1 = "Gracz 1, umieszczaj swoje statki na planszy";
 			arrange_ships_player2 = "Gracz 2, umieszczaj swoje statki na planszy";
 			loading = "Ładowanie...";
-			enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+			enter_players_names = "Wpisz imiona graczy";
+			player1 = "Gracz 1:";
+			player2 = "Gracz 2:";
 			break;
 		}
 	}

@@ -62,13 +62,9 @@ public class Words2 : MonoBehaviour {
 	public static string arrange_ships_player1 = "Player 1 locate your ships on board";
 	public static string arrange_ships_player2 = "Player 2 locate your ships on board";
 	public static string loading = "Loading...";
-	/// <summary>
-	/// These three start out in Russian even for English, and every branch below assigns the same
-	/// Russian text, so they read the same in every language.
-	/// </summary>
-	public static string enter_players_names = "Введите имена игроков";
-	public static string player1 = "Игрок 1:";
-	public static string player2 = "Игрок 2:";
+	public static string enter_players_names = "Enter players' names";
+	public static string player1 = "Player 1:";
+	public static string player2 = "Player 2:";
 	
 	/// <summary>
 	/// Runs before any Start in the scene, so labels that read these fields in their own Start
@@ -91,9 +87,8 @@ public class Words2 : MonoBehaviour {
 	/// <summary>
 	/// Overwrites the static strings for the given language. There is no English branch, so English
 	/// restores nothing. A switch from, say, German back to English leaves the German text in place
-	/// until the app restarts, because the initialisers run only once per domain load. The Chinese
-	/// branch skips enter_players_names, player1 and player2, so those keep their earlier values. A
-	/// new language needs its own branch setting every field, or the fields it leaves out keep the
+	/// until the app restarts, because the initialisers run only once per domain load. A new
+	/// language needs its own branch setting every field, or the fields it leaves out keep the
 	/// previous language's text.
 	/// </summary>
 	public static void SetLocal(SystemLanguage language) {
@@ -139,6 +134,9 @@ public class Words2 : MonoBehaviour {
 	   		arrange_ships_player1 = "玩家1，请安排你的船！";
 	    	arrange_ships_player2 = "玩家2，请安排你的船！";
 	    	loading = "加载中...";
+	    	enter_players_names = "请输入玩家的名字";
+	    	player1 = "玩家1：";
+	    	player2 = "玩家2：";
 
 		}else if (language == SystemLanguage.German) {
 			//德国
@@ -183,9 +181,9 @@ public class Words2 : MonoBehaviour {
 	    	arrange_ships_player2 = "Spieler 2,  placieren Sie, bitte, Ihre Schiffe auf dem Spielfeld!";
 	    	loading = "Loading...";
 	    	
-	    	enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+	    	enter_players_names = "Geben Sie die Namen der Spieler ein";
+			player1 = "Spieler 1:";
+			player2 = "Spieler 2:";
 	    	
 		}else if (language == SystemLanguage.French) {
 			//法国
@@ -227,9 +225,9 @@ public class Words2 : MonoBehaviour {
 	   		arrange_ships_player1 = "Joueur 1, mettez vos bateaux sur la grille";
 	    	arrange_ships_player2 = "Joueur 2, mettez vos bateaux sur la grille";	
 	    	loading = "Chargement...";
-	    	enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+	    	enter_players_names = "Entrez les noms des joueurs";
+			player1 = "Joueur 1:";
+			player2 = "Joueur 2:";
 		}else if (language == SystemLanguage.Italian) {
 			//意大利
 			about = "Le regole del gioco “Battaglia Navale”: ";
@@ -271,9 +269,9 @@ public class Words2 : MonoBehaviour {
 	    	arrange_ships_player2 = "Giocatore 2 metti le tue nave sul tavolo";	
 	    	loading = "Scaricando...";
 	    	
-	    	enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+	    	enter_players_names = "Inserisci i nomi dei giocatori";
+			player1 = "Giocatore 1:";
+			player2 = "Giocatore 2:";
 	    	
 		}else if (language == SystemLanguage.Portuguese) {
 			//葡萄牙
@@ -316,9 +314,9 @@ public class Words2 : MonoBehaviour {
 	    	arrange_ships_player2 = "Jogador 2, coloca os navios em cima da mesa";	
 	    	loading = "Carregando...";
 	    	
-	    	enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+	    	enter_players_names = "Introduza os nomes dos jogadores";
+			player1 = "Jogador 1:";
+			player2 = "Jogador 2:";
 	    	
 		}else if (language == SystemLanguage.Polish) {
 			//波兰
@@ -361,9 +359,9 @@ public class Words2 : MonoBehaviour {
 	    	arrange_ships_player2 = "Gracz 2, umieszczaj swoje statki na planszy";	
 	    	loading = "Ładowanie...";
 	    	
-	    	enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+	    	enter_players_names = "Wpisz imiona graczy";
+			player1 = "Gracz 1:";
+			player2 = "Gracz 2:";
 	    	
 		}else if (language == SystemLanguage.Spanish) {
 			//西班牙
@@ -406,9 +404,9 @@ public class Words2 : MonoBehaviour {
 	    	arrange_ships_player2 = "Jugador 2, coloca tus buques en la tabla";	
 	    	loading = "Cargando...";
 	    	
-	    	enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+	    	enter_players_names = "Introduce los nombres de los jugadores";
+			player1 = "Jugador 1:";
+			player2 = "Jugador 2:";
 	    	
 		}else if (language == SystemLanguage.Korean) {
 			//韩语
@@ -450,9 +448,9 @@ public class Words2 : MonoBehaviour {
 	   		arrange_ships_player1 = "플레이어 1 보드에 선박을 배치하세요";
 	    	arrange_ships_player2 = "플레이어 2 보드에 선박을 배치하세요";
 	    	loading = "로드 중입니다...";
-	    	enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+	    	enter_players_names = "플레이어 이름을 입력하세요";
+			player1 = "플레이어 1:";
+			player2 = "플레이어 2:";
 	    	
 		}else if (language == SystemLanguage.Japanese) {
 			//日语
@@ -494,9 +492,9 @@ public class Words2 : MonoBehaviour {
 	   		arrange_ships_player1 = "プレーヤー 1さん、盤に船を配列してください";
 	    	arrange_ships_player2 = "プレーヤー 2さん、盤に船を配列してください";
 	    	loading = "ローディング…";
-	    	enter_players_names = "Введите имена игроков";
-			player1 = "Игрок 1:";
-			player2 = "Игрок 2:";
+	    	enter_players_names = "プレーヤーの名前を入力してください";
+			player1 = "プレーヤー 1:";
+			player2 = "プレーヤー 2:";
 	    	
 		}else if (language == SystemLanguage.Russian) {
 			//俄国

@@ -43,8 +43,23 @@ namespace Tests
 			{
 				Add(false);
 				Assert.Equal("Your turn", Words2.your_move);
+				Assert.Equal("Player 1:", Words2.player1);
 				Add(true);
 				Assert.Equal("Ваш ход", Words2.your_move);
+			}
+			finally { CultureInfo.CurrentUICulture = culture; }
+		}
+
+		[Fact]
+		public void ThePlayerNamePromptIsInTheChosenLanguage()
+		{
+			var culture = CultureInfo.CurrentUICulture;
+			try
+			{
+				CultureInfo.CurrentUICulture = new CultureInfo("en-US");
+				Scene.Load("start");
+				Scene.Run("wait 1");
+				Assert.Equal("Player 1:", Words.player1);
 			}
 			finally { CultureInfo.CurrentUICulture = culture; }
 		}
