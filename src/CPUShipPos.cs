@@ -897,7 +897,7 @@ public class CPUShipPos : MonoBehaviour {
 			{
 				flag4 = true;
 				x = Random.Range(1,13);//x軸位置のランダム
-				y = Random.Range(1,7);//y軸位置のランダム
+				y = Random.Range(1,8);//y軸位置のランダム
 				for(int i=x-1; i < x+2; i++)
 				{
 					for(int j = y-1; j < y+3; j++)
@@ -967,7 +967,7 @@ public class CPUShipPos : MonoBehaviour {
 			{
 				flag4 = true;
 				x = Random.Range(1,13);//x軸位置のランダム
-				y = Random.Range(1,7);//y軸位置のランダム
+				y = Random.Range(1,8);//y軸位置のランダム
 				for(int i=x-1; i < x+2; i++)
 				{
 					for(int j = y-1; j < y+3; j++)
@@ -1036,7 +1036,7 @@ public class CPUShipPos : MonoBehaviour {
 			{
 				flag4 = true;
 				x = Random.Range(1,13);//x軸位置のランダム
-				y = Random.Range(1,7);//y軸位置のランダム
+				y = Random.Range(1,8);//y軸位置のランダム
 				for(int i=x-1; i < x+2; i++)
 				{
 					for(int j = y-1; j < y+3; j++)

@@ -562,9 +562,9 @@ public class DragDropShip : MonoBehaviour {
                break;
             case "ship41Dragger":
                sub41.spriteName = "no"; 
-               // The four-cell ship's collider is 5 res long, following the same pattern as 2.5,
+               // The four-cell ship's collider is 5.5 res long, following the same pattern as 2.5,
                // 3.5 and 4.5 for the shorter ships.
-               sub41.GetComponent<BoxCollider2D>().size = new Vector2(5 * res, 2.5f * res);
+               sub41.GetComponent<BoxCollider2D>().size = new Vector2(5.5f * res, 2.5f * res);
                break;
         }
         while (isPressed)

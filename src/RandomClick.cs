@@ -626,9 +626,9 @@ public class RandomClick : MonoBehaviour
 
 						while (correct == false) {
 								correct = true;
-								// t in 1..6 keeps t+1 at most 7, inside the playable columns.
+								// t in 1..7 keeps t+1 at most 8, inside the playable rows.
 								k = Random.Range (1, 13);
-								t = Random.Range (1, 7);
+								t = Random.Range (1, 8);
 								for (int a = k-1; a<k+2; a++) {
 										for (int b = t-1; b<t+3; b++) {
 												if (desk [a, b] != 0) {
@@ -684,7 +684,7 @@ public class RandomClick : MonoBehaviour
 						while (correct == false) {
 								correct = true;
 								k = Random.Range (1, 13);
-								t = Random.Range (1, 7);
+								t = Random.Range (1, 8);
 								for (int a = k-1; a<k+2; a++) {
 										for (int b = t-1; b<t+3; b++) {
 												if (desk [a, b] != 0) {
@@ -741,7 +741,7 @@ public class RandomClick : MonoBehaviour
 						while (correct == false) {
 								correct = true;
 								k = Random.Range (1, 13);
-								t = Random.Range (1, 7);
+								t = Random.Range (1, 8);
 								for (int a = k-1; a<k+2; a++) {
 										for (int b = t-1; b<t+3; b++) {
 												if (desk [a, b] != 0) {

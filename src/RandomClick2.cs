@@ -489,9 +489,8 @@ public class RandomClick2 : MonoBehaviour {
 			while (p != true) {
 				p = true;
 				x = UnityEngine.Random.Range(1, 13);
-				// y 1..6 lets the two cells reach row 7 at most, so a vertical two-cell ship never
-				// uses the bottom row.
-				y = UnityEngine.Random.Range(1, 7);
+				// y 1..7 keeps the two cells y and y+1 at or below row 8.
+				y = UnityEngine.Random.Range(1, 8);
 				for (int z = x - 1; z < x + 2; z ++)
 				for (int t = y - 1; t < y + 3; t ++) {
 					if (desk[z, t] == 0) {
@@ -537,7 +536,7 @@ public class RandomClick2 : MonoBehaviour {
 			while (p != true) {
 				p = true;
 				x = UnityEngine.Random.Range(1, 13);
-				y = UnityEngine.Random.Range(1, 7);
+				y = UnityEngine.Random.Range(1, 8);
 				for (int z = x - 1; z < x + 2; z ++)
 				for (int t = y - 1; t < y + 3; t ++) {
 					if (desk[z, t] == 0) {
@@ -583,7 +582,7 @@ public class RandomClick2 : MonoBehaviour {
 			while (p != true) {
 				p = true;
 				x = UnityEngine.Random.Range(1, 13);
-				y = UnityEngine.Random.Range(1, 7);
+				y = UnityEngine.Random.Range(1, 8);
 				for (int z = x - 1; z < x + 2; z ++)
 				for (int t = y - 1; t < y + 3; t ++) {
 					if (desk[z, t] == 0) {
