@@ -317,15 +317,15 @@ public class GameButClick : MonoBehaviour {
             // If this were set before the wait, the WaitForSeconds above would never finish. The
             // effect audio is also paused and muted so no sound leaks out while frozen.
             Time.timeScale = 0;
-            ((Component)SoundPlay.instance).audio.Pause();
-            ((Component)SoundPlay.instance).audio.volume = 0;
+            SoundPlay.instance.audio.Pause();
+            SoundPlay.instance.audio.volume = 0;
         } else {
             // Restores normal time before starting the tween and the 0.3 s wait, so that both can
             // advance. Effect audio comes back at volume 0.5.
             Time.timeScale = 1;
             LeanTween.moveLocalY(menuPanel.gameObject, 800, delay2).setEase(LeanTweenType.easeInSine);
-            ((Component)SoundPlay.instance).audio.Play();
-            ((Component)SoundPlay.instance).audio.volume = 0.5f;
+            SoundPlay.instance.audio.Play();
+            SoundPlay.instance.audio.volume = 0.5f;
             yield return new WaitForSeconds(delay2);
         }
     }
