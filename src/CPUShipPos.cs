@@ -632,18 +632,18 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize4(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		// Random.Range with ints excludes the upper bound, so v is 1 or 2, and each direction has
-		// even odds.
-		int v = Random.Range (1, 3);//ポジションをランダムにする
-		if (v == 1)
+		bool free = false;
+		bool correct = false;
+		// Random.Range with ints excludes the upper bound, so variant is 1 or 2, and each direction
+		// has even odds.
+		int variant = Random.Range (1, 3);//ポジションをランダムにする
+		if (variant == 1)
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				// The flag is set to true before each try and ANDed with every cell in the box.
+				// correct is set to true before each try and ANDed with every cell in the box.
 				// One nonzero cell rejects the spot, and the loop picks a new one.
-				flag4 = true;
+				correct = true;
 				// x runs from 1 to 9, so the check box x-1..x+4 reaches at most column 13, which
 				// is the border. For the vertical case, y from 1 to 5 keeps y-1..y+4 within 0..9.
 				x = Random.Range(1,10);//x軸位置のランダム
@@ -654,16 +654,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=4;
 					desk[x+1,y]=4;
@@ -675,9 +675,9 @@ public class CPUShipPos : MonoBehaviour {
 		}
 		else
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,13);//x軸位置のランダム
 				y = Random.Range(1,6);//y軸位置のランダム
 				for(int i=x-1; i < x+2; i++)
@@ -686,16 +686,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=4;
 					desk[x,y+1]=4;
@@ -714,14 +714,14 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize32(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		int v = Random.Range (1, 3);//ポジションをランダムにする
-		if (v == 1)
+		bool free = false;
+		bool correct = false;
+		int variant = Random.Range (1, 3);//ポジションをランダムにする
+		if (variant == 1)
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,11);//x軸位置のランダム
 				y = Random.Range(1,9);//y軸位置のランダム
 				for(int i=x-1; i < x+4; i++)
@@ -730,16 +730,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=32;
 					desk[x+1,y]=32;
@@ -750,9 +750,9 @@ public class CPUShipPos : MonoBehaviour {
 		}
 		else
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,13);//x軸位置のランダム
 				y = Random.Range(1,7);//y軸位置のランダム
 				for(int i=x-1; i < x+2; i++)
@@ -761,16 +761,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=32;
 					desk[x,y+1]=32;
@@ -784,14 +784,14 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize31(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		int v = Random.Range (1, 3);//ポジションをランダムにする
-		if (v == 1)
+		bool free = false;
+		bool correct = false;
+		int variant = Random.Range (1, 3);//ポジションをランダムにする
+		if (variant == 1)
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,11);//x軸位置のランダム
 				y = Random.Range(1,9);//y軸位置のランダム
 				for(int i=x-1; i < x+4; i++)
@@ -800,16 +800,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=31;
 					desk[x+1,y]=31;
@@ -820,9 +820,9 @@ public class CPUShipPos : MonoBehaviour {
 		}
 		else
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,13);//x軸位置のランダム
 				y = Random.Range(1,7);//y軸位置のランダム
 				for(int i=x-1; i < x+2; i++)
@@ -831,16 +831,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=31;
 					desk[x,y+1]=31;
@@ -858,14 +858,14 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize23(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		int v = Random.Range (1, 3);//ポジションをランダムにする
-		if (v == 1)
+		bool free = false;
+		bool correct = false;
+		int variant = Random.Range (1, 3);//ポジションをランダムにする
+		if (variant == 1)
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,12);//x軸位置のランダム
 				y = Random.Range(1,9);//y軸位置のランダム
 				for(int i=x-1; i < x+3; i++)
@@ -874,16 +874,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=23;
 					desk[x+1,y]=23;
@@ -893,9 +893,9 @@ public class CPUShipPos : MonoBehaviour {
 		}
 		else
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,13);//x軸位置のランダム
 				y = Random.Range(1,8);//y軸位置のランダム
 				for(int i=x-1; i < x+2; i++)
@@ -904,16 +904,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=23;
 					desk[x,y+1]=23;
@@ -927,14 +927,14 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize22(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		int v = Random.Range (1, 3);//ポジションをランダムにする
-		if (v == 1)
+		bool free = false;
+		bool correct = false;
+		int variant = Random.Range (1, 3);//ポジションをランダムにする
+		if (variant == 1)
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,12);//x軸位置のランダム
 				y = Random.Range(1,9);//y軸位置のランダム
 				for(int i=x-1; i < x+3; i++)
@@ -943,16 +943,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=22;
 					desk[x+1,y]=22;
@@ -963,9 +963,9 @@ public class CPUShipPos : MonoBehaviour {
 		}
 		else
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,13);//x軸位置のランダム
 				y = Random.Range(1,8);//y軸位置のランダム
 				for(int i=x-1; i < x+2; i++)
@@ -974,16 +974,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=22;
 					desk[x,y+1]=22;
@@ -997,14 +997,14 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize21(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		int v = Random.Range (1, 3);//ポジションをランダムにする
-		if (v == 1)
+		bool free = false;
+		bool correct = false;
+		int variant = Random.Range (1, 3);//ポジションをランダムにする
+		if (variant == 1)
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,12);//x軸位置のランダム
 				y = Random.Range(1,9);//y軸位置のランダム
 				for(int i=x-1; i < x+3; i++)
@@ -1013,16 +1013,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=21;
 					desk[x+1,y]=21;
@@ -1032,9 +1032,9 @@ public class CPUShipPos : MonoBehaviour {
 		}
 		else
 		{
-			while(flag4 == false)
+			while(correct == false)
 			{
-				flag4 = true;
+				correct = true;
 				x = Random.Range(1,13);//x軸位置のランダム
 				y = Random.Range(1,8);//y軸位置のランダム
 				for(int i=x-1; i < x+2; i++)
@@ -1043,16 +1043,16 @@ public class CPUShipPos : MonoBehaviour {
 					{
 						if(desk[i,j] == 0)
 						{
-							flag3 = true;
+							free = true;
 						}
 						else
 						{
-							flag3 = false;
+							free = false;
 						}
-						flag4 = flag4 && flag3;
+						correct = correct && free;
 					}
 				}
-				if(flag4)
+				if(correct)
 				{
 					desk[x,y]=21;
 					desk[x,y+1]=21;
@@ -1068,11 +1068,11 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize14(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		while(flag4 == false)
+		bool free = false;
+		bool correct = false;
+		while(correct == false)
 		{
-			flag4 = true;
+			correct = true;
 			x = Random.Range(1,13);//x軸位置のランダム
 			y = Random.Range(1,9);//y軸位置のランダム
 			for(int i=x-1; i < x+2; i++)
@@ -1081,16 +1081,16 @@ public class CPUShipPos : MonoBehaviour {
 				{
 					if(desk[i,j] == 0)
 					{
-						flag3 = true;
+						free = true;
 					}
 					else
 					{
-						flag3 = false;
+						free = false;
 					}
-					flag4 = flag4 && flag3;
+					correct = correct && free;
 				}
 			}
-			if(flag4)
+			if(correct)
 			{
 				desk[x,y]=14;
 			}
@@ -1101,11 +1101,11 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize13(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		while(flag4 == false)
+		bool free = false;
+		bool correct = false;
+		while(correct == false)
 		{
-			flag4 = true;
+			correct = true;
 			x = Random.Range(1,13);//x軸位置のランダム
 			y = Random.Range(1,9);//y軸位置のランダム
 			for(int i=x-1; i < x+2; i++)
@@ -1114,16 +1114,16 @@ public class CPUShipPos : MonoBehaviour {
 				{
 					if(desk[i,j] == 0)
 					{
-						flag3 = true;
+						free = true;
 					}
 					else
 					{
-						flag3 = false;
+						free = false;
 					}
-					flag4 = flag4 && flag3;
+					correct = correct && free;
 				}
 			}
-			if(flag4)
+			if(correct)
 			{
 				desk[x,y]=13;
 			}
@@ -1134,11 +1134,11 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize12(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		while(flag4 == false)
+		bool free = false;
+		bool correct = false;
+		while(correct == false)
 		{
-			flag4 = true;
+			correct = true;
 			x = Random.Range(1,13);//x軸位置のランダム
 			y = Random.Range(1,9);//y軸位置のランダム
 			for(int i=x-1; i < x+2; i++)
@@ -1147,16 +1147,16 @@ public class CPUShipPos : MonoBehaviour {
 				{
 					if(desk[i,j] == 0)
 					{
-						flag3 = true;
+						free = true;
 					}
 					else
 					{
-						flag3 = false;
+						free = false;
 					}
-					flag4 = flag4 && flag3;
+					correct = correct && free;
 				}
 			}
-			if(flag4)
+			if(correct)
 			{
 				desk[x,y]=12;
 			}
@@ -1167,11 +1167,11 @@ public class CPUShipPos : MonoBehaviour {
 	void randomize11(int[,] desk)
 	{
 		int x,y;
-		bool flag3 = false;
-		bool flag4 = false;
-		while(flag4 == false)
+		bool free = false;
+		bool correct = false;
+		while(correct == false)
 		{
-			flag4 = true;
+			correct = true;
 			x = Random.Range(1,13);//x軸位置のランダム
 			y = Random.Range(1,9);//y軸位置のランダム
 			for(int i=x-1; i < x+2; i++)
@@ -1180,16 +1180,16 @@ public class CPUShipPos : MonoBehaviour {
 				{
 					if(desk[i,j] == 0)
 					{
-						flag3 = true;
+						free = true;
 					}
 					else
 					{
-						flag3 = false;
+						free = false;
 					}
-					flag4 = flag4 && flag3;
+					correct = correct && free;
 				}
 			}
-			if(flag4)
+			if(correct)
 			{
 				desk[x,y]=11;
 			}

@@ -357,10 +357,9 @@ public class RandomClick : MonoBehaviour
 		/// </summary>
 		public void clean ()
 		{
-				int[,] desk = b;
 				for (int i = 0; i < 14; i++) {
 						for (int j = 0; j < 10; j++) {
-								desk [i, j] = 0;
+								b [i, j] = 0;
 								if (i > 0 && i < 13) {
 										if (j > 0 && j < 9) {
 												pos41 [i, j] = 0;

@@ -282,11 +282,9 @@ public class RandomClick2 : MonoBehaviour {
 	}
 
 	public void clean () {
-		// desk is the same array as b, not a copy, so this clears the shared board.
-		int[,] desk = b;
 		for (int x = 0; x < 14; x ++) {
 			for (int y = 0; y < 10; y ++) {
-				desk[x, y] = 0;
+				b[x, y] = 0;
 				// The position maps are only 13 by 9, so this guard keeps x at 12 or below and y
 				// at 8 or below. Their row 0 and column 0 are left as they are.
 				if (x > 0 && x < 13 && y > 0 && y < 9) {
@@ -301,15 +299,15 @@ public class RandomClick2 : MonoBehaviour {
 
 	void randomize4 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
+		bool free = true, correct = false;
 		// Random.Range with int bounds excludes the maximum, so this gives 1 or 2: horizontal or
 		// vertical with even odds.
-		int i = UnityEngine.Random.Range(1, 3);
-		if (i == 1) {
-			// Each try resets p to true and picks a new cell until the whole surrounding box is
-			// empty. The loop has no try limit, so it ends only when a free spot turns up.
-			while (p != true) {
-				p = true;
+		int variant = UnityEngine.Random.Range(1, 3);
+		if (variant == 1) {
+			// Each try resets correct to true and picks a new cell until the whole surrounding box
+			// is empty. The loop has no try limit, so it ends only when a free spot turns up.
+			while (correct != true) {
+				correct = true;
 				// x 1..9 keeps the four cells x..x+3 at or below column 12.
 				x = UnityEngine.Random.Range(1, 10);
 				y = UnityEngine.Random.Range(1, 9);
@@ -319,13 +317,13 @@ public class RandomClick2 : MonoBehaviour {
 				for (int z = x - 1; z < x + 5; z ++)
 				for (int t = y - 1; t < y + 2; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 4;
 					desk [x + 1, y] = 4;
 					desk [x + 2, y] = 4;
@@ -336,21 +334,21 @@ public class RandomClick2 : MonoBehaviour {
 			// each randomize call must run before the placement loop.
 			ship41.transform.rotation = Quaternion.Euler (new Vector3 (0, 0, 0));
 		} else {
-			while (p != true) {
-				p = true;
+			while (correct != true) {
+				correct = true;
 				x = UnityEngine.Random.Range(1, 13);
 				// y 1..5 keeps the four cells y..y+3 at or below row 8.
 				y = UnityEngine.Random.Range(1, 6);
 				for (int z = x - 1; z < x + 2; z ++)
 				for (int t = y - 1; t < y + 5; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 4;
 					desk [x, y + 1] = 4;
 					desk [x, y + 2] = 4;
@@ -362,24 +360,24 @@ public class RandomClick2 : MonoBehaviour {
 	}
 	void randomize32 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
-		int i = UnityEngine.Random.Range(1, 3);
-		if (i == 1) {
-			while (p != true) {
-				p = true;
+		bool free = true, correct = false;
+		int variant = UnityEngine.Random.Range(1, 3);
+		if (variant == 1) {
+			while (correct != true) {
+				correct = true;
 				// x 1..10 keeps the three cells x..x+2 at or below column 12.
 				x = UnityEngine.Random.Range(1, 11);
 				y = UnityEngine.Random.Range(1, 9);
 				for (int z = x - 1; z < x + 4; z ++)
 				for (int t = y - 1; t < y + 2; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 32;
 					desk [x + 1, y] = 32;
 					desk [x + 2, y] = 32;
@@ -387,21 +385,21 @@ public class RandomClick2 : MonoBehaviour {
 			}
 			ship32.transform.rotation = Quaternion.Euler (new Vector3 (0, 0, 0));
 		} else {
-			while (p != true) {
-				p = true;
+			while (correct != true) {
+				correct = true;
 				x = UnityEngine.Random.Range(1, 13);
 				// y 1..6 keeps the three cells y..y+2 at or below row 8.
 				y = UnityEngine.Random.Range(1, 7);
 				for (int z = x - 1; z < x + 2; z ++)
 				for (int t = y - 1; t < y + 4; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 32;
 					desk [x, y + 1] = 32;
 					desk [x, y + 2] = 32;
@@ -413,23 +411,23 @@ public class RandomClick2 : MonoBehaviour {
 
 	void randomize31 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
-		int i = UnityEngine.Random.Range(1, 3);
-		if (i == 1) {
-			while (p != true) {
-				p = true;
+		bool free = true, correct = false;
+		int variant = UnityEngine.Random.Range(1, 3);
+		if (variant == 1) {
+			while (correct != true) {
+				correct = true;
 				x = UnityEngine.Random.Range(1, 11);
 				y = UnityEngine.Random.Range(1, 9);
 				for (int z = x - 1; z < x + 4; z ++)
 				for (int t = y - 1; t < y + 2; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 31;
 					desk [x + 1, y] = 31;
 					desk [x + 2, y] = 31;
@@ -437,20 +435,20 @@ public class RandomClick2 : MonoBehaviour {
 			}
 			ship31.transform.rotation = Quaternion.Euler (new Vector3 (0, 0, 0));
 		} else {
-			while (p != true) {
-				p = true;
+			while (correct != true) {
+				correct = true;
 				x = UnityEngine.Random.Range(1, 13);
 				y = UnityEngine.Random.Range(1, 7);
 				for (int z = x - 1; z < x + 2; z ++)
 				for (int t = y - 1; t < y + 4; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 31;
 					desk [x, y + 1] = 31;
 					desk [x, y + 2] = 31;
@@ -462,45 +460,45 @@ public class RandomClick2 : MonoBehaviour {
 
 	void randomize23 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
-		int i = UnityEngine.Random.Range(1, 3);
-		if (i == 1) {
-			while (p != true) {
-				p = true;
+		bool free = true, correct = false;
+		int variant = UnityEngine.Random.Range(1, 3);
+		if (variant == 1) {
+			while (correct != true) {
+				correct = true;
 				// x 1..11 keeps the two cells x and x+1 at or below column 12.
 				x = UnityEngine.Random.Range(1, 12);
 				y = UnityEngine.Random.Range(1, 9);
 				for (int z = x - 1; z < x + 3; z ++)
 				for (int t = y - 1; t < y + 2; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 23;
 					desk [x + 1, y] = 23;
 				}
 			}
 			ship23.transform.rotation = Quaternion.Euler (new Vector3 (0, 0, 0));
 		} else {
-			while (p != true) {
-				p = true;
+			while (correct != true) {
+				correct = true;
 				x = UnityEngine.Random.Range(1, 13);
 				// y 1..7 keeps the two cells y and y+1 at or below row 8.
 				y = UnityEngine.Random.Range(1, 8);
 				for (int z = x - 1; z < x + 2; z ++)
 				for (int t = y - 1; t < y + 3; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 23;
 					desk [x, y + 1] = 23;
 				}
@@ -510,43 +508,43 @@ public class RandomClick2 : MonoBehaviour {
 	}
 	void randomize22 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
-		int i = UnityEngine.Random.Range(1, 3);
-		if (i == 1) {
-			while (p != true) {
-				p = true;
+		bool free = true, correct = false;
+		int variant = UnityEngine.Random.Range(1, 3);
+		if (variant == 1) {
+			while (correct != true) {
+				correct = true;
 				x = UnityEngine.Random.Range(1, 12);
 				y = UnityEngine.Random.Range(1, 9);
 				for (int z = x - 1; z < x + 3; z ++)
 				for (int t = y - 1; t < y + 2; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 22;
 					desk [x + 1, y] = 22;
 				}
 			}
 			ship22.transform.rotation = Quaternion.Euler (new Vector3 (0, 0, 0));
 		} else {
-			while (p != true) {
-				p = true;
+			while (correct != true) {
+				correct = true;
 				x = UnityEngine.Random.Range(1, 13);
 				y = UnityEngine.Random.Range(1, 8);
 				for (int z = x - 1; z < x + 2; z ++)
 				for (int t = y - 1; t < y + 3; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 22;
 					desk [x, y + 1] = 22;
 				}
@@ -556,43 +554,43 @@ public class RandomClick2 : MonoBehaviour {
 	}
 	void randomize21 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
-		int i = UnityEngine.Random.Range(1, 3);
-		if (i == 1) {
-			while (p != true) {
-				p = true;
+		bool free = true, correct = false;
+		int variant = UnityEngine.Random.Range(1, 3);
+		if (variant == 1) {
+			while (correct != true) {
+				correct = true;
 				x = UnityEngine.Random.Range(1, 12);
 				y = UnityEngine.Random.Range(1, 9);
 				for (int z = x - 1; z < x + 3; z ++)
 				for (int t = y - 1; t < y + 2; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 21;
 					desk [x + 1, y] = 21;
 				}
 			}
 			ship21.transform.rotation = Quaternion.Euler (new Vector3 (0, 0, 0));
 		} else {
-			while (p != true) {
-				p = true;
+			while (correct != true) {
+				correct = true;
 				x = UnityEngine.Random.Range(1, 13);
 				y = UnityEngine.Random.Range(1, 8);
 				for (int z = x - 1; z < x + 2; z ++)
 				for (int t = y - 1; t < y + 3; t ++) {
 					if (desk[z, t] == 0) {
-						f = true;
+						free = true;
 					} else {
-						f = false;
+						free = false;
 					}
-					p = p && f;
+					correct = correct && free;
 				}
-				if (p == true) {
+				if (correct == true) {
 					desk [x, y] = 21;
 					desk [x, y + 1] = 21;
 				}
@@ -603,9 +601,9 @@ public class RandomClick2 : MonoBehaviour {
 
 	void randomize14 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
-		while (p != true) {
-			p = true;
+		bool free = true, correct = false;
+		while (correct != true) {
+			correct = true;
 			// Single-cell ships can use any field cell, so the check is the full 3 by 3 box around
 			// it.
 			x = UnityEngine.Random.Range(1, 13);
@@ -613,13 +611,13 @@ public class RandomClick2 : MonoBehaviour {
 			for (int z = x - 1; z < x + 2; z ++)
 			for (int t = y - 1; t < y + 2; t ++) {
 				if (desk[z, t] == 0) {
-					f = true;
+					free = true;
 				} else {
-					f = false;
+					free = false;
 				}
-				p = p && f;
+				correct = correct && free;
 			}
-			if (p == true) {
+			if (correct == true) {
 				desk [x, y] = 14;
 			}
 		}
@@ -627,63 +625,63 @@ public class RandomClick2 : MonoBehaviour {
 
 	void randomize13 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
-		while (p != true) {
-			p = true;
+		bool free = true, correct = false;
+		while (correct != true) {
+			correct = true;
 			x = UnityEngine.Random.Range(1, 13);
 			y = UnityEngine.Random.Range(1, 9);
 			for (int z = x - 1; z < x + 2; z ++)
 			for (int t = y - 1; t < y + 2; t ++) {
 				if (desk[z, t] == 0) {
-					f = true;
+					free = true;
 				} else {
-					f = false;
+					free = false;
 				}
-				p = p && f;
+				correct = correct && free;
 			}
-			if (p == true) {
+			if (correct == true) {
 				desk [x, y] = 13;
 			}
 		}
 	}
 	void randomize12 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
-		while (p != true) {
-			p = true;
+		bool free = true, correct = false;
+		while (correct != true) {
+			correct = true;
 			x = UnityEngine.Random.Range(1, 13);
 			y = UnityEngine.Random.Range(1, 9);
 			for (int z = x - 1; z < x + 2; z ++)
 			for (int t = y - 1; t < y + 2; t ++) {
 				if (desk[z, t] == 0) {
-					f = true;
+					free = true;
 				} else {
-					f = false;
+					free = false;
 				}
-				p = p && f;
+				correct = correct && free;
 			}
-			if (p == true) {
+			if (correct == true) {
 				desk [x, y] = 12;
 			}
 		}
 	}
 	void randomize11 (int[,] desk) {
 		int x, y;
-		bool f = true, p = false;
-		while (p != true) {
-			p = true;
+		bool free = true, correct = false;
+		while (correct != true) {
+			correct = true;
 			x = UnityEngine.Random.Range(1, 13);
 			y = UnityEngine.Random.Range(1, 9);
 			for (int z = x - 1; z < x + 2; z ++)
 			for (int t = y - 1; t < y + 2; t ++) {
 				if (desk[z, t] == 0) {
-					f = true;
+					free = true;
 				} else {
-					f = false;
+					free = false;
 				}
-				p = p && f;
+				correct = correct && free;
 			}
-			if (p == true) {
+			if (correct == true) {
 				desk [x, y] = 11;
 			}
 		}
