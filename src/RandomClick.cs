@@ -122,16 +122,16 @@ public class RandomClick : MonoBehaviour
 		void OnClick ()
 		{
 				AMAnalytics.EventManager.ButtonClick (this.name);
-				bool s1 = true;
-				bool s2 = true;
-				bool s3 = true;
 				bool s4 = true;
-				bool s5 = true;
-				bool s6 = true;
-				bool s7 = true;
-				bool s8 = true;
-				bool s9 = true;
-				bool s10 = true;
+				bool s32 = true;
+				bool s31 = true;
+				bool s23 = true;
+				bool s22 = true;
+				bool s21 = true;
+				bool s14 = true;
+				bool s13 = true;
+				bool s12 = true;
+				bool s11 = true;
 				// The board must be cleared first: every randomize method treats any nonzero cell
 				// as occupied, so leftover values from the last click would block placement.
 				clean ();
@@ -148,17 +148,17 @@ public class RandomClick : MonoBehaviour
 				randomize12 (b);
 				randomize11 (b);
 
-				// The scan goes row i by column j. Each flag s1..s10 lets only the first matching
-				// cell move its ship, which is the ship's smallest-i, smallest-j end. The offsets
-				// below assume that end is the anchor.
+				// The scan goes row i by column j. Each flag, named by ship id, lets only the first
+				// matching cell move its ship, which is the ship's smallest-i, smallest-j end. The
+				// offsets below assume that end is the anchor.
 				for (int i = 1; i < 13; i++) {
 						for (int j = 1; j < 9; j++) {				
 								// rotation.z here is the quaternion component, not the Euler
 								// angle. It is 0 only for the 0° rotation set in randomize4, and
 								// nonzero for 90°.
 								if (ship41.transform.rotation.z == 0) {
-										if (b [i, j] == 4 && s1 == true) {
-												s1 = false;
+										if (b [i, j] == 4 && s4 == true) {
+												s4 = false;
 												// Integer maths on grid pixels: 12 columns of w/12
 												// each and 8 rows of h/8. For example, with w = 1200
 												// and i = 1, x = ((1-5)*1200)/12 = -400. Integer
@@ -180,8 +180,8 @@ public class RandomClick : MonoBehaviour
 												shipRot [4, 0] = ship41.transform.rotation.eulerAngles;
 										}
 								} else {
-										if (b [i, j] == 4 && s1 == true) {
-												s1 = false;
+										if (b [i, j] == 4 && s4 == true) {
+												s4 = false;
 												// The vertical sprite is rotated 90° about its
 												// pivot, so its x and y use different offsets from
 												// the horizontal case, for example an extra -w/24
@@ -196,8 +196,8 @@ public class RandomClick : MonoBehaviour
 								}
 						
 								if (ship32.transform.rotation.z == 0) {
-										if (b [i, j] == 32 && s2 == true) {
-												s2 = false;
+										if (b [i, j] == 32 && s32 == true) {
+												s32 = false;
 												ship32.transform.localPosition = new Vector3 (((i - 6) * w) / 12 + w / 24, -(((j - 4) * h) / 8 - h / 16));
 												ship32Dragger.transform.localPosition = ship32.transform.localPosition;
 												DragDropShip.vertical32 = false;
@@ -206,8 +206,8 @@ public class RandomClick : MonoBehaviour
 												shipRot [3, 2] = ship32.transform.rotation.eulerAngles;
 										}
 								} else {
-										if (b [i, j] == 32 && s2 == true) {
-												s2 = false;
+										if (b [i, j] == 32 && s32 == true) {
+												s32 = false;
 												ship32.transform.localPosition = new Vector3 (((i - 6) * w) / 12 - w / 24, -(((j - 4) * h) / 8 + h / 16));
 												ship32Dragger.transform.localPosition = ship32.transform.localPosition;
 												DragDropShip.vertical32 = true;
@@ -218,8 +218,8 @@ public class RandomClick : MonoBehaviour
 								}
 						
 								if (ship31.transform.rotation.z == 0) {
-										if (b [i, j] == 31 && s3 == true) {
-												s3 = false;
+										if (b [i, j] == 31 && s31 == true) {
+												s31 = false;
 												ship31.transform.localPosition = new Vector3 (((i - 6) * w) / 12 + w / 24, -(((j - 4) * h) / 8 - h / 16));
 												ship31Dragger.transform.localPosition = ship31.transform.localPosition;
 												DragDropShip.vertical31 = false;
@@ -228,8 +228,8 @@ public class RandomClick : MonoBehaviour
 												shipRot [3, 1] = ship31.transform.rotation.eulerAngles;
 										}
 								} else {
-										if (b [i, j] == 31 && s3 == true) {
-												s3 = false;
+										if (b [i, j] == 31 && s31 == true) {
+												s31 = false;
 												ship31.transform.localPosition = new Vector3 (((i - 6) * w) / 12 - w / 24, -(((j - 4) * h) / 8 + h / 16));
 												ship31Dragger.transform.localPosition = ship31.transform.localPosition;
 												DragDropShip.vertical31 = true;
@@ -240,8 +240,8 @@ public class RandomClick : MonoBehaviour
 								}
 						
 								if (ship23.transform.rotation.z == 0) {
-										if (b [i, j] == 23 && s4 == true) {
-												s4 = false;
+										if (b [i, j] == 23 && s23 == true) {
+												s23 = false;
 												ship23.transform.localPosition = new Vector3 (((i - 6) * w) / 12, ((4 - j) * h) / 8 + h / 16);
 												ship23Dragger.transform.localPosition = ship23.transform.localPosition;
 												DragDropShip.vertical23 = false;
@@ -250,8 +250,8 @@ public class RandomClick : MonoBehaviour
 												shipRot [2, 3] = ship23.transform.rotation.eulerAngles;
 										}
 								} else {
-										if (b [i, j] == 23 && s4 == true) {
-												s4 = false;
+										if (b [i, j] == 23 && s23 == true) {
+												s23 = false;
 												ship23.transform.localPosition = new Vector3 (((i - 7) * w) / 12 + w / 24, ((4 - j) * h) / 8);
 												ship23Dragger.transform.localPosition = ship23.transform.localPosition;
 												DragDropShip.vertical23 = true;
@@ -263,8 +263,8 @@ public class RandomClick : MonoBehaviour
 
 								if (ship22.transform.rotation.z == 0) {
 
-										if (b [i, j] == 22 && s5 == true) {
-												s5 = false;
+										if (b [i, j] == 22 && s22 == true) {
+												s22 = false;
 												ship22.transform.localPosition = new Vector3 (((i - 6) * w) / 12, ((4 - j) * h) / 8 + h / 16);
 												ship22Dragger.transform.localPosition = ship22.transform.localPosition;
 												DragDropShip.vertical22 = false;
@@ -273,8 +273,8 @@ public class RandomClick : MonoBehaviour
 												shipRot [2, 2] = ship22.transform.rotation.eulerAngles;
 										}
 								} else {
-										if (b [i, j] == 22 && s5 == true) {
-												s5 = false;
+										if (b [i, j] == 22 && s22 == true) {
+												s22 = false;
 												ship22.transform.localPosition = new Vector3 (((i - 7) * w) / 12 + w / 24, ((4 - j) * h) / 8);
 												ship22Dragger.transform.localPosition = ship22.transform.localPosition;
 												DragDropShip.vertical22 = true;
@@ -285,8 +285,8 @@ public class RandomClick : MonoBehaviour
 								}
 								if (ship21.transform.rotation.z == 0) {
 						
-										if (b [i, j] == 21 && s6 == true) {
-												s6 = false;
+										if (b [i, j] == 21 && s21 == true) {
+												s21 = false;
 												ship21.transform.localPosition = new Vector3 (((i - 6) * w) / 12, ((4 - j) * h) / 8 + h / 16);
 												ship21Dragger.transform.localPosition = ship21.transform.localPosition;
 												DragDropShip.vertical21 = false;
@@ -295,8 +295,8 @@ public class RandomClick : MonoBehaviour
 												shipRot [2, 1] = ship21.transform.rotation.eulerAngles;
 										}
 								} else {
-										if (b [i, j] == 21 && s6 == true) {
-												s6 = false;
+										if (b [i, j] == 21 && s21 == true) {
+												s21 = false;
 												ship21.transform.localPosition = new Vector3 (((i - 7) * w) / 12 + w / 24, ((4 - j) * h) / 8);
 												ship21Dragger.transform.localPosition = ship21.transform.localPosition;
 												DragDropShip.vertical21 = true;
@@ -309,16 +309,16 @@ public class RandomClick : MonoBehaviour
 								// Single-cell ships have no orientation, so no rotation check or
 								// vertical flag is needed. Their stored rotation is whatever the
 								// sprite already has.
-								if (b [i, j] == 14 && s7 == true) {
-										s7 = false;
+								if (b [i, j] == 14 && s14 == true) {
+										s14 = false;
 										ship14.transform.localPosition = new Vector3 (((i - 7) * w) / 12 + w / 24, ((4 - j) * h) / 8 + h / 16);
 										ship14Dragger.transform.localPosition = ship14.transform.localPosition;
 										shipPos [1, 4] = ship14.transform.localPosition;
 										shipRot [1, 4] = ship14.transform.rotation.eulerAngles;
 								}
 						
-								if (b [i, j] == 13 && s8 == true) {
-										s8 = false;
+								if (b [i, j] == 13 && s13 == true) {
+										s13 = false;
 										ship13.transform.localPosition = new Vector3 (((i - 7) * w) / 12 + w / 24, ((4 - j) * h) / 8 + h / 16);
 										ship13Dragger.transform.localPosition = ship13.transform.localPosition;
 										shipPos [1, 3] = ship13.transform.localPosition;
@@ -326,16 +326,16 @@ public class RandomClick : MonoBehaviour
 
 								}
 						
-								if (b [i, j] == 12 && s9 == true) {
-										s9 = false;
+								if (b [i, j] == 12 && s12 == true) {
+										s12 = false;
 										ship12.transform.localPosition = new Vector3 (((i - 7) * w) / 12 + w / 24, ((4 - j) * h) / 8 + h / 16);
 										ship12Dragger.transform.localPosition = ship12.transform.localPosition;
 										shipPos [1, 2] = ship12.transform.localPosition;
 										shipRot [1, 2] = ship12.transform.rotation.eulerAngles;
 								}
 						
-								if (b [i, j] == 11 && s10 == true) {
-										s10 = false;
+								if (b [i, j] == 11 && s11 == true) {
+										s11 = false;
 										ship11.transform.localPosition = new Vector3 (((i - 7) * w) / 12 + w / 24, ((4 - j) * h) / 8 + h / 16);
 										ship11Dragger.transform.localPosition = ship11.transform.localPosition;
 										shipPos [1, 1] = ship11.transform.localPosition;

@@ -68,16 +68,16 @@ public class RandomClick2 : MonoBehaviour {
 
 	void OnClick () {
 		AMAnalytics.EventManager.ButtonClick (name);
-		bool flag = true;
-		bool flag2 = true;
-		bool flag3 = true;
-		bool flag4 = true;
-		bool flag5 = true;
-		bool flag6 = true;
-		bool flag7 = true;
-		bool flag8 = true;
-		bool flag9 = true;
-		bool flag10 = true;
+		bool s4 = true;
+		bool s32 = true;
+		bool s31 = true;
+		bool s23 = true;
+		bool s22 = true;
+		bool s14 = true;
+		bool s21 = true;
+		bool s13 = true;
+		bool s12 = true;
+		bool s11 = true;
 		// The board and the position maps must be zero first, because the randomize methods treat
 		// any nonzero cell as taken.
 		clean ();
@@ -101,8 +101,8 @@ public class RandomClick2 : MonoBehaviour {
 				// exactly 0, and Euler (0,0,90) gives about 0.707, so this test separates
 				// horizontal from vertical.
 				if (ship41.transform.rotation.z == 0f) {
-					if (b[x,y] == 4 && flag == true){
-						flag = false;
+					if (b[x,y] == 4 && s4 == true){
+						s4 = false;
 						// Positions assume the grid is centred on the origin, with columns w/12
 						// wide and rows h/8 high. All of this is integer arithmetic, so the
 						// fractions truncate before the conversion to float. Example, w = 1200, h
@@ -120,8 +120,8 @@ public class RandomClick2 : MonoBehaviour {
 						shipRot[4, 0] = ship41.transform.rotation.eulerAngles;
 					}
 				} else {
-					if (b[x, y] == 4 && flag == true) {
-						flag = false;
+					if (b[x, y] == 4 && s4 == true) {
+						s4 = false;
 						// Vertical example, w = 1200, h = 800, x = 1, y = 1: (-5 * 100 - 50, 2 *
 						// 100) = (-550, 200), column 1's centre and the middle of rows 1..4.
 						ship41.transform.localPosition = new Vector3 (((x - 6) * w / 12 - w / 24), ((3 - y) * h / 8), 0);
@@ -133,8 +133,8 @@ public class RandomClick2 : MonoBehaviour {
 					}
 				}
 				if (ship32.transform.rotation.z == 0f) {
-					if (b[x,y] == 32 && flag2 == true){
-						flag2 = false;
+					if (b[x,y] == 32 && s32 == true){
+						s32 = false;
 						ship32.transform.localPosition = new Vector3 (((x - 6) * w / 12 + w / 24), (-((y - 4) * h / 8 - h / 16)), 0);
 						ship32Dragger.transform.localPosition = ship32.transform.localPosition;
 						DragDropShip.vertical32 = false;
@@ -143,8 +143,8 @@ public class RandomClick2 : MonoBehaviour {
 						shipRot[3, 2] = ship32.transform.rotation.eulerAngles;
 					}
 				} else {
-					if (b[x, y] == 32 && flag2 == true) {
-						flag2 = false;
+					if (b[x, y] == 32 && s32 == true) {
+						s32 = false;
 						ship32.transform.localPosition = new Vector3 (((x - 6) * w / 12 - w / 24), (-((y - 4) * h / 8) - h / 16), 0);
 						ship32Dragger.transform.localPosition = ship32.transform.localPosition;
 						DragDropShip.vertical32 = true;
@@ -154,8 +154,8 @@ public class RandomClick2 : MonoBehaviour {
 					}
 				}
 				if (ship31.transform.rotation.z == 0f) {
-					if (b[x,y] == 31 && flag3 == true){
-						flag3 = false;
+					if (b[x,y] == 31 && s31 == true){
+						s31 = false;
 						ship31.transform.localPosition = new Vector3 (((x - 6) * w / 12 + w / 24), (-((y - 4) * h / 8) + h / 16), 0);
 						ship31Dragger.transform.localPosition = ship31.transform.localPosition;
 						DragDropShip.vertical31 = false;
@@ -164,8 +164,8 @@ public class RandomClick2 : MonoBehaviour {
 						shipRot[3, 1] = ship31.transform.rotation.eulerAngles;
 					}
 				} else {
-					if (b[x, y] == 31 && flag3 == true) {
-						flag3 = false;
+					if (b[x, y] == 31 && s31 == true) {
+						s31 = false;
 						ship31.transform.localPosition = new Vector3 (((x - 6) * w / 12 - w / 24), (-((y - 4) * h / 8) - h / 16), 0);
 						ship31Dragger.transform.localPosition = ship31.transform.localPosition;
 						DragDropShip.vertical31 = true;
@@ -175,8 +175,8 @@ public class RandomClick2 : MonoBehaviour {
 					}
 				}
 				if (ship23.transform.rotation.z == 0f) {
-					if (b[x,y] == 23 && flag4 == true){
-						flag4 = false;
+					if (b[x,y] == 23 && s23 == true){
+						s23 = false;
 						ship23.transform.localPosition = new Vector3 (((x - 6) * w / 12), ((4 - y) * h / 8 + h / 16), 0);
 						ship23Dragger.transform.localPosition = ship23.transform.localPosition;
 						DragDropShip.vertical23 = false;
@@ -185,8 +185,8 @@ public class RandomClick2 : MonoBehaviour {
 						shipRot[2, 3] = ship23.transform.rotation.eulerAngles;
 					}
 				} else {
-					if (b[x, y] == 23 && flag4 == true) {
-						flag4 = false;
+					if (b[x, y] == 23 && s23 == true) {
+						s23 = false;
 						ship23.transform.localPosition = new Vector3 (((x - 7) * w / 12 + w / 24), ((4 - y) * h / 8), 0);
 						ship23Dragger.transform.localPosition = ship23.transform.localPosition;
 						DragDropShip.vertical23 = true;
@@ -196,8 +196,8 @@ public class RandomClick2 : MonoBehaviour {
 					}
 				}
 				if (ship22.transform.rotation.z == 0f) {
-					if (b[x,y] == 22 && flag5 == true){
-						flag5 = false;
+					if (b[x,y] == 22 && s22 == true){
+						s22 = false;
 						ship22.transform.localPosition = new Vector3 (((x - 6) * w / 12), ((4 - y) * h / 8 + h / 16), 0);
 						ship22Dragger.transform.localPosition = ship22.transform.localPosition;
 						DragDropShip.vertical22 = false;
@@ -206,8 +206,8 @@ public class RandomClick2 : MonoBehaviour {
 						shipRot[2, 2] = ship22.transform.rotation.eulerAngles;
 					}
 				} else {
-					if (b[x, y] == 22 && flag5 == true) {
-						flag5 = false;
+					if (b[x, y] == 22 && s22 == true) {
+						s22 = false;
 						ship22.transform.localPosition = new Vector3 (((x - 7) * w / 12 + w / 24), ((4 - y) * h / 8), 0);
 						ship22Dragger.transform.localPosition = ship22.transform.localPosition;
 						DragDropShip.vertical22 = true;
@@ -217,8 +217,8 @@ public class RandomClick2 : MonoBehaviour {
 					}
 				}
 				if (ship21.transform.rotation.z == 0f) {
-					if (b[x,y] == 21 && flag7 == true){
-						flag7 = false;
+					if (b[x,y] == 21 && s21 == true){
+						s21 = false;
 						ship21.transform.localPosition = new Vector3 (((x - 6) * w / 12), ((4 - y) * h / 8 + h / 16), 0);
 						ship21Dragger.transform.localPosition = ship21.transform.localPosition;
 						DragDropShip.vertical21 = false;
@@ -227,8 +227,8 @@ public class RandomClick2 : MonoBehaviour {
 						shipRot[2, 1] = ship21.transform.rotation.eulerAngles;
 					}
 				} else {
-					if (b[x, y] == 21 && flag7 == true) {
-						flag7 = false;
+					if (b[x, y] == 21 && s21 == true) {
+						s21 = false;
 						ship21.transform.localPosition = new Vector3 (((x - 7) * w / 12 + w / 24), ((4 - y) * h / 8), 0);
 						ship21Dragger.transform.localPosition = ship21.transform.localPosition;
 						DragDropShip.vertical21 = true;
@@ -240,8 +240,8 @@ public class RandomClick2 : MonoBehaviour {
 
 				// Single-cell ships have no orientation, so no vertical flag is set and their
 				// rotation is recorded unchanged.
-				if (b[x,y] == 14 && flag6 == true){
-					flag6 = false;
+				if (b[x,y] == 14 && s14 == true){
+					s14 = false;
 					// A single cell is centred on its own square. With w = 1200, h = 800, x = 1, y
 					// = 1 this gives (-600 + 50, 300 + 50) = (-550, 350).
 					ship14.transform.localPosition = new Vector3 (((x - 7) * w / 12  + w / 24), ((4 - y) * h / 8 + h / 16), 0);
@@ -249,22 +249,22 @@ public class RandomClick2 : MonoBehaviour {
 					shipPos[1, 4] = ship14.transform.localPosition;
 					shipRot[1, 4] = ship14.transform.rotation.eulerAngles;
 				}
-				if (b[x,y] == 13 && flag8 == true){
-					flag8 = false;
+				if (b[x,y] == 13 && s13 == true){
+					s13 = false;
 					ship13.transform.localPosition = new Vector3 (((x - 7) * w / 12  + w / 24), ((4 - y) * h / 8 + h / 16), 0);
 					ship13Dragger.transform.localPosition = ship13.transform.localPosition;
 					shipPos[1, 3] = ship13.transform.localPosition;
 					shipRot[1, 3] = ship13.transform.rotation.eulerAngles;
 				}
-				if (b[x,y] == 12 && flag9 == true) {
-					flag9 = false;
+				if (b[x,y] == 12 && s12 == true) {
+					s12 = false;
 					ship12.transform.localPosition = new Vector3 (((x - 7) * w / 12  + w / 24), ((4 - y) * h / 8 + h / 16), 0);
 					ship12Dragger.transform.localPosition = ship12.transform.localPosition;
 					shipPos[1, 2] = ship12.transform.localPosition;
 					shipRot[1, 2] = ship12.transform.rotation.eulerAngles;
 				}
-				if (b[x,y] == 11 && flag10 == true) {
-					flag10 = false;
+				if (b[x,y] == 11 && s11 == true) {
+					s11 = false;
 					ship11.transform.localPosition = new Vector3 (((x - 7) * w / 12  + w / 24), ((4 - y) * h / 8 + h / 16), 0);
 					ship11Dragger.transform.localPosition = ship11.transform.localPosition;
 					shipPos[1, 1] = ship11.transform.localPosition;
