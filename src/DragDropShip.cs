@@ -108,9 +108,9 @@ public class DragDropShip : MonoBehaviour {
 
         isPressed = false;
 
-        // v gates OnClick rotation. It is recomputed just below once the grid and this.name are
-        // known.
-        v = true;
+        // canRotate gates OnClick rotation. It is recomputed just below once the grid and
+        // this.name are known.
+        canRotate = true;
 
         instance = this;
 
@@ -123,9 +123,9 @@ public class DragDropShip : MonoBehaviour {
         // Single-cell ships look the same either way, so their draggers never toggle orientation
         // on click.
         if ((this.name == "ship11Dragger") || (this.name == "ship12Dragger") || (this.name == "ship13Dragger") || (this.name == "ship14Dragger"))
-            v = false;
+            canRotate = false;
         else
-            v = true;
+            canRotate = true;
         cam = GameObject.Find("Camera").GetComponent<Camera>();
         
         w = grid.width;
@@ -201,7 +201,7 @@ public class DragDropShip : MonoBehaviour {
         // checkIt keeps polling forever, so the play button tracks placement without being
         // triggered by events.
         StartCoroutine(checkIt());
-        StartCoroutine(random());
+        StartCoroutine(snapOnGrid());
 
     }
 
@@ -210,7 +210,7 @@ public class DragDropShip : MonoBehaviour {
     /// ship already on the grid side. Ships still in the tray, at about 0.7 * grid.width, are left
     /// where they are.
     /// </summary>
-    public System.Collections.IEnumerator random()
+    public System.Collections.IEnumerator snapOnGrid()
     {
         // Half the grid width, in the same local units as the ship positions. The tray lies to the
         // right of this line.
@@ -326,14 +326,14 @@ public class DragDropShip : MonoBehaviour {
         }
     }
 
-    private bool v = true;
+    private bool canRotate = true;
     /// <summary>
     /// Toggling flips the shared flag first, because dropIt reads that flag to choose the
     /// horizontal or vertical snap rules for the turned ship.
     /// </summary>
     void OnClick()
     {
-        if (v)
+        if (canRotate)
         {
             switch (this.name)
             {
@@ -3294,11 +3294,11 @@ public class DragDropShip : MonoBehaviour {
         int ww = grid.width / 2;
         while (true)
         {
-            bool res1 = DragDropTrigger.s11 || DragDropTrigger.s12 || DragDropTrigger.s13 || DragDropTrigger.s14 || DragDropTrigger.s21 || DragDropTrigger.s22 || DragDropTrigger.s23 || DragDropTrigger.s31 || DragDropTrigger.s32 || DragDropTrigger.s41;
+            bool anyOverlap = DragDropTrigger.s11 || DragDropTrigger.s12 || DragDropTrigger.s13 || DragDropTrigger.s14 || DragDropTrigger.s21 || DragDropTrigger.s22 || DragDropTrigger.s23 || DragDropTrigger.s31 || DragDropTrigger.s32 || DragDropTrigger.s41;
             // Checking only x means a ship counts as placed as soon as it has crossed into the
             // grid side. The snap routines then clamp it inside the grid.
-            bool res2 = (ship11.transform.localPosition.x < ww && ship12.transform.localPosition.x < ww && ship13.transform.localPosition.x < ww && ship14.transform.localPosition.x < ww && ship21.transform.localPosition.x < ww && ship22.transform.localPosition.x < ww && ship23.transform.localPosition.x < ww && ship31.transform.localPosition.x < ww && ship32.transform.localPosition.x < ww && ship41.transform.localPosition.x < ww);
-            if (!res1 && res2)
+            bool allOnGrid = (ship11.transform.localPosition.x < ww && ship12.transform.localPosition.x < ww && ship13.transform.localPosition.x < ww && ship14.transform.localPosition.x < ww && ship21.transform.localPosition.x < ww && ship22.transform.localPosition.x < ww && ship23.transform.localPosition.x < ww && ship31.transform.localPosition.x < ww && ship32.transform.localPosition.x < ww && ship41.transform.localPosition.x < ww);
+            if (!anyOverlap && allOnGrid)
             {
                 // A new scale tween starts on every poll. Cancelling first stops tweens from
                 // piling up on the button every 0.1 s.

@@ -230,33 +230,33 @@ public class GameLoadCPU : MonoBehaviour
 
 		// Both fleets share this factor, which converts stored board positions into localPosition
 		// units of the 3D scene.
-		float numberDegrees = 1.647f;
+		float boardTo3DScale = 1.647f;
 
 		//Положение кораблей игрока в 3dView сцене
-		ship11.transform.localPosition = numberDegrees * RandomClick.shipPos[1, 1];
-		ship12.transform.localPosition = numberDegrees * RandomClick.shipPos[1, 2];
-		ship13.transform.localPosition = numberDegrees * RandomClick.shipPos[1, 3];
-		ship14.transform.localPosition = numberDegrees * RandomClick.shipPos[1, 4];
-		ship21.transform.localPosition = numberDegrees * RandomClick.shipPos[2, 1];
-		ship22.transform.localPosition = numberDegrees * RandomClick.shipPos[2, 2];
-		ship23.transform.localPosition = numberDegrees * RandomClick.shipPos[2, 3];
-		ship31.transform.localPosition = numberDegrees * RandomClick.shipPos[3, 1];
-		ship32.transform.localPosition = numberDegrees * RandomClick.shipPos[3, 2];
+		ship11.transform.localPosition = boardTo3DScale * RandomClick.shipPos[1, 1];
+		ship12.transform.localPosition = boardTo3DScale * RandomClick.shipPos[1, 2];
+		ship13.transform.localPosition = boardTo3DScale * RandomClick.shipPos[1, 3];
+		ship14.transform.localPosition = boardTo3DScale * RandomClick.shipPos[1, 4];
+		ship21.transform.localPosition = boardTo3DScale * RandomClick.shipPos[2, 1];
+		ship22.transform.localPosition = boardTo3DScale * RandomClick.shipPos[2, 2];
+		ship23.transform.localPosition = boardTo3DScale * RandomClick.shipPos[2, 3];
+		ship31.transform.localPosition = boardTo3DScale * RandomClick.shipPos[3, 1];
+		ship32.transform.localPosition = boardTo3DScale * RandomClick.shipPos[3, 2];
 		// The four-deck ship is stored at index [4, 0], unlike the others, which start at column
 		// 1.
-		ship41.transform.localPosition = numberDegrees * RandomClick.shipPos[4, 0];
+		ship41.transform.localPosition = boardTo3DScale * RandomClick.shipPos[4, 0];
 
 		//Положение кораблей игрока 2 в 3dView сцене
-		ship11e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[1, 1];
-		ship12e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[1, 2];
-		ship13e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[1, 3];
-		ship14e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[1, 4];
-		ship21e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[2, 1];
-		ship22e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[2, 2];
-		ship23e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[2, 3];
-		ship31e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[3, 1];
-		ship32e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[3, 2];
-		ship41e.transform.localPosition = numberDegrees * CPUShipPos.CPUshipPos[4, 0];
+		ship11e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[1, 1];
+		ship12e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[1, 2];
+		ship13e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[1, 3];
+		ship14e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[1, 4];
+		ship21e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[2, 1];
+		ship22e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[2, 2];
+		ship23e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[2, 3];
+		ship31e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[3, 1];
+		ship32e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[3, 2];
+		ship41e.transform.localPosition = boardTo3DScale * CPUShipPos.CPUshipPos[4, 0];
 
 
 		//Углы поворота кораблей игрока в 3dView сцене

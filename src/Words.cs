@@ -575,7 +575,7 @@ public class Words : MonoBehaviour {
 		// always work through the most recently awoken Words.
 		single = this;
 		deviceLanguage = Application.systemLanguage;
-		deviceLocalization = ConvertToLocalizationFronLanguage (deviceLanguage);
+		deviceLocalization = ConvertToLocalizationFromLanguage (deviceLanguage);
 		AMAnalytics.EventManager.AppStart ();
 	}
 
@@ -646,7 +646,7 @@ public class Words : MonoBehaviour {
 	/// here has a matching case in SetLocalization. Passing such a code through SetWords, when the
 	/// supported list accepts it, updates Localization but leaves all texts as they were.
 	/// </summary>
-	private string ConvertToLocalizationFronLanguage(SystemLanguage sLanguage){
+	private string ConvertToLocalizationFromLanguage(SystemLanguage sLanguage){
 		
 		switch (sLanguage) {
 			
