@@ -1406,13 +1406,11 @@ public class PlayButClick : MonoBehaviour {
 	{
 		if(n==1)
 		{
-			// c is the same array object as RandomClick.b, so zeroing c clears the shared board.
-			int[,] c=RandomClick.b;
 			for(int t=0;t<14;t++)
 			{
 				for(int s=0;s<10;s++)
 				{
-					c[t,s]=0;
+					RandomClick.b[t,s]=0;
 					
 					// Only the playable cells of the ship arrays are reset. This matches the range
 					// check the border passes use when writing -1.
@@ -1434,12 +1432,11 @@ public class PlayButClick : MonoBehaviour {
 		}
 		else
 		{
-			int[,] c=CPUShipPos.b;
 			for(int t=0;t<14;t++)
 			{
 				for(int s=0;s<10;s++)
 				{
-					c[t,s]=0;
+					CPUShipPos.b[t,s]=0;
 					
 					if(t>0&&t<13&&s>0&&s<9)
 					{
